@@ -1,0 +1,47 @@
+using UnityEngine;
+
+/// <summary>
+/// Left-move button; it writes go.sol and releases it when oyunCan hits 0.
+/// </summary>
+public class kod_Sol : MonoBehaviour
+{
+    public bool etkin;
+    private Animator anim;
+    public kod_GlobalOyun go;
+    // Start is called before the first frame update
+    void Start()
+    {
+        anim = GetComponent<Animator>();
+        go = GameObject.Find("GlobalOyun").GetComponent<kod_GlobalOyun>();
+    }
+
+    private void OnMouseDown()
+    {
+        if (go.pause == 0 && go.oyunCan != 0)
+        {
+            etkin = true;
+            go.sol = true;
+        }
+    }
+
+    private void OnMouseUp()
+    {
+        // Release is ignored while paused, so go.sol can stay true through a pause.
+        if (go.pause == 0 && go.oyunCan != 0)
+        {
+            etkin = false;
+            go.sol = false;
+        }
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+        anim.SetBool("etkin", etkin);
+        if (go.oyunCan == 0)
+        {
+            etkin = false;
+            go.sol = false;
+        }
+    }
+}
