@@ -30,18 +30,18 @@ public class kod_ZamanRenk : MonoBehaviour {
         if (go.pause == 0){
             if (glb.durum == 2){
 
-                Yaz.text = glb.Bolum_Dakika.ToString() + ":" + glb.Bolum_Saniye.ToString() + ":" + glb.Bolum_Salise.ToString();
+                Yaz.text = glb.SonBolum_Dakika.ToString() + ":" + glb.SonBolum_Saniye.ToString() + ":" + glb.SonBolum_Salise.ToString();
 
-                if (go.dakika > glb.Bolum_Dakika){
+                if (go.dakika > glb.SonBolum_Dakika){
                     renkDegis = true;
                 }
 
-                else if (go.dakika == glb.Bolum_Dakika){
+                else if (go.dakika == glb.SonBolum_Dakika){
 
-                    if (go.saniye > glb.Bolum_Saniye){
+                    if (go.saniye > glb.SonBolum_Saniye){
                         renkDegis = true;
                     }
-                    else if (go.saniye == glb.Bolum_Saniye && go.salise > glb.Bolum_Salise){
+                    else if (go.saniye == glb.SonBolum_Saniye && go.salise > glb.SonBolum_Salise){
                         renkDegis = true;
                     }
 
