@@ -119,8 +119,8 @@ public class kod_Orta : MonoBehaviour {
     public void FixedUpdate(){
         if (go.pause == 0){
 
-            //(Pause)Mevcut düşüş ivmesini alıp kaydediyor
-            VelocityY = agirlik.velocity.y;
+            //(Pause)Mevcut düşüş ivmesini alıp kaydediyor; pause bittiği adımda saklanan ivme korunuyor
+            if (!Durduruldumu) { VelocityY = agirlik.velocity.y; }
 
             // While alive the collider is solid; at zero lives it becomes a trigger so the body
             // passes through ground during the death motion.
