@@ -55,8 +55,8 @@ public class MenuTestleri : Temel
         Sahne.Baslat("Menu");
         var flaslar = Flaslar(Sahne.Bul<Animator>("Simsek"), "simsek", 2000);
 
-        // The animator is set before the frame's step: the strike frame and the 17 after it (18 frames
-        // of flash) show from the next frame on, through the last one.
+        // MenuSimsek sets its animator before the frame's step, so the 18 frames of a flash (the strike
+        // and 17 more) show on the animator one frame late: 17 frames from the one after the strike.
         Assert.InRange(flaslar[0].bas - 1, 180, 300);
         Assert.True(flaslar.Count >= 4);
         Assert.All(flaslar, f => Assert.Equal(17, f.uzunluk));
