@@ -202,20 +202,25 @@ public class KuralTestleri : Temel
     public void Pause_DususHiziniSaklarVeSonraGeriVerir()
     {
         Sahne.Baslat("1");
+        Ekle("Devam", 50, 50, typeof(Animator), typeof(kod_Buton));
         Rigidbody2D yumurta = Ekle("UcanYumurta", 10, 5, typeof(Rigidbody2D), typeof(kod_Yumurta)).GetComponent<Rigidbody2D>();
         Rigidbody2D kahraman = Orta.GetComponent<Rigidbody2D>();
+        Rigidbody2D dusman = GameObject.Find("Dusman").GetComponent<Rigidbody2D>();
         Kare();
         kahraman.velocity = new Vector2(0, -3);
         yumurta.velocity = new Vector2(1, -3);
+        dusman.velocity = new Vector2(0, -3);
         Kare();
         go.pause = 1;
         Kare(10);
         Assert.Equal(0, kahraman.velocity.y);
         Assert.Equal(0, yumurta.velocity.y);
+        Assert.Equal(0, dusman.velocity.y);
 
-        go.pause = 0;
-        Kare();
+        // The click that resumes comes in the frame's input phase, as Unity delivers it.
+        Motor.Calistir(2, () => Sahne.Tikla("Devam"));
         Assert.Equal(-3, kahraman.velocity.y);
         Assert.Equal(new Vector2(1, -3), yumurta.velocity);
+        Assert.Equal(-3, dusman.velocity.y);
     }
 }

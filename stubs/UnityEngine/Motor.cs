@@ -2,7 +2,9 @@
 // Motor.Calistir(n) to run n frames, as Unity does: Start once for each component not yet started,
 // then FixedUpdate, then Update, then each coroutine steps past its `yield return null`; at the end of
 // the frame the frame's Destroy calls take effect, then a scene load asked for. One FixedUpdate a
-// frame; no physics, no rendering, no input: clicks and contacts come from the host by SendMessage.
+// frame; no physics, no rendering, no input: clicks and contacts come from the host by SendMessage,
+// between frames or, where the order matters, in the frame's input phase after FixedUpdate, where
+// Unity delivers them.
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
@@ -22,7 +24,9 @@ namespace UnityEngine
         /// <summary>Set by Application.Quit; no frame runs after it.</summary>
         public static bool Kapandi { get; internal set; }
 
-        public static void Calistir(int kare = 1)
+        /// <summary>Runs the frames; girdi, the host's clicks and contacts, runs in the first one after
+        /// FixedUpdate and before Update.</summary>
+        public static void Calistir(int kare = 1, System.Action girdi = null)
         {
             for (int i = 0; i < kare && !Kapandi; i++)
             {
@@ -36,6 +40,8 @@ namespace UnityEngine
                 {
                     Mesaj(m, "FixedUpdate", null);
                 }
+                girdi?.Invoke();
+                girdi = null;
                 foreach (MonoBehaviour m in davranislar)
                 {
                     Mesaj(m, "Update", null);
