@@ -157,8 +157,9 @@ public static class Sahne
     /// <summary>A click: OnMouseDown, then OnMouseUp.</summary>
     public static void Tikla(string ad)
     {
-        GameObject.Find(ad).SendMessage("OnMouseDown");
-        GameObject.Find(ad).SendMessage("OnMouseUp");
+        GameObject dugme = GameObject.Find(ad);
+        dugme.SendMessage("OnMouseDown");
+        dugme.SendMessage("OnMouseUp");
     }
 
     /// <summary>A contact: OnTriggerEnter2D on the object with the other's collider.</summary>

@@ -6,8 +6,6 @@ using Xunit;
 /// <summary>Jobs 12-32: a level, built by the example, with what each job adds to it.</summary>
 public class BolumTestleri : Temel
 {
-    static GameObject Ekle(string ad, float x, float y, params System.Type[] bilesenler) => Sahne.Nesne(ad, x, y, bilesenler);
-
     [Fact]
     public void Yuru_BasiliTutulanDugmeEtkinKarakteriYurutur()
     {

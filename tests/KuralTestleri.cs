@@ -6,8 +6,6 @@ using Xunit;
 /// <summary>The rules that the jobs rest on, listed at the end of JOBS.md.</summary>
 public class KuralTestleri : Temel
 {
-    static GameObject Ekle(string ad, float x, float y, params System.Type[] bilesenler) => Sahne.Nesne(ad, x, y, bilesenler);
-
     [Fact]
     public void Bolumler_CanYokkenVeCerceveAcikkenDugmelerIslemez()
     {

@@ -26,6 +26,7 @@ public abstract class Temel
     protected static string SahneAdi => SceneManager.GetActiveScene().name;
 
     protected static void Kare(int kare = 1) => Motor.Calistir(kare);
+    protected static GameObject Ekle(string ad, float x, float y, params System.Type[] bilesenler) => Sahne.Nesne(ad, x, y, bilesenler);
     protected static bool Caliyor(string ses) => Sahne.Bul<AudioSource>(ses).isPlaying;
     protected static float X(string ad) => GameObject.Find(ad).transform.position.x;
     protected static float Y(string ad) => GameObject.Find(ad).transform.position.y;
