@@ -95,11 +95,6 @@ namespace UnityEngine
             return c;
         }
 
-        public T AddComponent<T>() where T : Component
-        {
-            return (T)AddComponent(typeof(T));
-        }
-
         public T GetComponent<T>()
         {
             return bilesenler.OfType<T>().FirstOrDefault();
