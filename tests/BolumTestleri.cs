@@ -1,5 +1,6 @@
 using GoogleMobileAds.Api;
 using UnityEngine;
+using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 using Xunit;
 
@@ -341,9 +342,12 @@ public class BolumTestleri : Temel
         Kare(72);
         Assert.Null(GameObject.Find("Yumurta(Clone)"));
         Assert.False(Caliyor("ses_MancinikCark"));
+        Sahne.Bul<AudioSource>("ses_MancinikFirlat").Stop();
+        mancinik.transform.position = new Vector3(30, 0, 0);
         mancinik.SendMessage("OnTriggerStay2D", dusman);
         Kare(12);
         Assert.NotNull(GameObject.Find("Yumurta(Clone)"));
+        Assert.False(Caliyor("ses_MancinikFirlat"));
     }
 
     [Fact]
@@ -490,13 +494,14 @@ public class BolumTestleri : Temel
         Assert.Equal(":1/1", Sahne.Bul<Text>("BittiTutsak").text);
         Assert.Equal(new Color(1, 1, 0, 1), Sahne.Bul<Text>("BittiTutsak").color);
 
-        kod_Reklam ads = Sahne.Bul<kod_Reklam>("Global");
-        for (int i = 0; i < 200; i++)
+        for (int i = 1; i < 100; i++)
         {
-            ads.tamEkran = 1;
-            Kare();
+            SceneManager.LoadScene("1");
+            Kare(2);
+            Sahne.Dokun(GameObject.Find("Bitis"), Orta);
+            Kare(3);
         }
-        Assert.InRange(MobileAds.GosterilenReklam, 70, 130);
+        Assert.InRange(MobileAds.GosterilenReklam, 30, 70);
 
         Sahne.Tikla("BittiMenuDon");
         Kare();

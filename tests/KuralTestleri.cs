@@ -129,6 +129,9 @@ public class KuralTestleri : Temel
         PlayerPrefs.SetString("GlbBolumAdi", "10");
         Sahne.Baslat("10");
         Kare();
+        go.Anahtar = 1;
+        Islem("Tutsak");
+        Kare();
         go.saniye = 20;
         Sahne.Dokun(GameObject.Find("Bitis"), Orta);
         Kare();
