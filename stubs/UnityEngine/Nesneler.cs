@@ -152,7 +152,7 @@ namespace UnityEngine
         Transform ust;
         internal readonly List<Transform> altlar = new List<Transform>();
 
-        public Vector3 eulerAngles { get; set; }
+        internal Vector3 eulerAngles { get; set; }
 
         public Vector3 position
         {
