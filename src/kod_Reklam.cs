@@ -43,6 +43,12 @@ public class kod_Reklam: MonoBehaviour {
 
     }
 
+    // The handlers go with this script, so a newer one is the only one the shared instance calls.
+    void OnDestroy () {
+        RewardBasedVideoAd.Instance.OnAdRewarded -= OyuncuyuOdullendir;
+        RewardBasedVideoAd.Instance.OnAdFailedToLoad -= Reklam_Yuklenmedi;
+    }
+
 
     /// <summary>
     /// Replaces any previous interstitial, then shows the new one once loaded.

@@ -117,6 +117,18 @@ public class MenuTestleri : Temel
         Kare();
         Assert.Equal(5, glb.CanSayi);
         Assert.Equal(1, MobileAds.GosterilenReklam);
+
+        // The "Global" object made anew with its ad script: the old script's reward handler is gone.
+        Global eski = glb;
+        Object.Destroy(eski.gameObject);
+        UnityEngine.SceneManagement.SceneManager.LoadScene("Bolumler");
+        Kare(2);
+        glb.CanSayi = 2;
+        Sahne.Tikla("ReklamCan");
+        Sahne.Tikla("Izle");
+        Kare();
+        Assert.Equal(5, glb.CanSayi);
+        Assert.Equal(5, eski.CanSayi);
     }
 
     [Fact]

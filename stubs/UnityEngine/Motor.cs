@@ -1,10 +1,10 @@
 // Stand-in for the Unity engine's player loop (no registry serves Unity). The host calls
 // Motor.Calistir(n) to run n frames, as Unity does: Start once for each component not yet started,
 // then FixedUpdate, then Update, then each coroutine steps past its `yield return null`; at the end of
-// the frame the frame's Destroy calls take effect, then a scene load asked for. One FixedUpdate a
-// frame; no physics, no rendering, no input: clicks and contacts come from the host by SendMessage,
-// between frames or, where the order matters, in the frame's input phase after FixedUpdate, where
-// Unity delivers them.
+// the frame the frame's Destroy calls take effect (OnDestroy as each component goes), then a scene
+// load asked for. One FixedUpdate a frame; no physics, no rendering, no input: clicks and contacts
+// come from the host by SendMessage, between frames or, where the order matters, in the frame's input
+// phase after FixedUpdate, where Unity delivers them.
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
@@ -83,6 +83,7 @@ namespace UnityEngine
                 }
                 else if (o is Component c)
                 {
+                    Mesaj(c, "OnDestroy", null);
                     c.gameObject.bilesenler.Remove(c);
                 }
             }
@@ -99,6 +100,10 @@ namespace UnityEngine
         {
             g.yokEdildi = true;
             nesneler.Remove(g);
+            foreach (Component c in g.bilesenler)
+            {
+                Mesaj(c, "OnDestroy", null);
+            }
             g.transform.parent = null;
             foreach (Transform alt in g.transform.altlar.ToArray())
             {
