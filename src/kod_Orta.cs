@@ -169,6 +169,7 @@ public class kod_Orta : MonoBehaviour {
             agirlik.AddForce(Vector2.up * ziplamaGucu);
             sesSourceZipla.Play();
             doubleJump = false;
+            go.zipla = false;
         }
 
         if (go.zipla && yerde){

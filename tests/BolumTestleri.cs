@@ -62,6 +62,23 @@ public class BolumTestleri : Temel
         zipla.Zipla();
         Kare();
         Assert.Equal(-2, agirlik.velocity.y);
+
+        // Held on after the air jump, the press gives no jump on landing.
+        zipla.ZiplaUp();
+        GameObject.Find("OrtaZemin").SendMessage("OnTriggerEnter2D", zemin);
+        Kare(4);
+        zipla.Zipla();
+        Kare();
+        zipla.ZiplaUp();
+        GameObject.Find("OrtaZemin").SendMessage("OnTriggerExit2D", zemin);
+        Kare();
+        zipla.Zipla();
+        Kare();
+        Assert.Equal(6, agirlik.velocity.y, 3);
+        agirlik.velocity = new Vector2(0, 0);
+        GameObject.Find("OrtaZemin").SendMessage("OnTriggerEnter2D", zemin);
+        Kare(5);
+        Assert.Equal(0, agirlik.velocity.y);
     }
 
     [Fact]
