@@ -52,6 +52,7 @@ public class kod_xSaat : MonoBehaviour
             }
             else
             {
+                sesSourceSaatYavas.Stop();
                 Destroy(gameObject);
             }
 

@@ -470,10 +470,11 @@ public class BolumTestleri : Temel
         Ekle("ZamanIkon", 5, 4, typeof(Animator), typeof(kod_ZamanMod)).GetComponent<kod_ZamanMod>().ZamanMod = true;
         GameObject renk = Ekle("ZamanRenk", 0, 3, typeof(Text), typeof(kod_ZamanRenk));
         renk.GetComponent<kod_ZamanRenk>().Yaz = renk.GetComponent<Text>();
-        Kare(61);
+        Kare();
+        Assert.True(Caliyor("ses_SaatYavas"));
+        Kare(60);
         Assert.Null(GameObject.Find("xSaat2"));
         Assert.NotNull(GameObject.Find("xSaat"));
-        Assert.True(Caliyor("ses_SaatYavas"));
         Assert.Equal(-25, X("ZamanIkon"));
         Assert.Equal("0:1:0", renk.GetComponent<Text>().text);
 
