@@ -26,8 +26,8 @@ public class kod_Sag : MonoBehaviour
 
     private void OnMouseUp()
     {
-        // Release is ignored while paused, so go.sag can stay true through a pause.
-        if (go.pause == 0 && go.oyunCan != 0)
+        // A release counts while paused too, so a button held into a pause is not pressed after it.
+        if (go.oyunCan != 0)
         {
             etkin = false;
             go.sag = false;

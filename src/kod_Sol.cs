@@ -26,8 +26,8 @@ public class kod_Sol : MonoBehaviour
 
     private void OnMouseUp()
     {
-        // Release is ignored while paused, so go.sol can stay true through a pause.
-        if (go.pause == 0 && go.oyunCan != 0)
+        // A release counts while paused too, so a button held into a pause is not pressed after it.
+        if (go.oyunCan != 0)
         {
             etkin = false;
             go.sol = false;

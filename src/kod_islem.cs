@@ -24,9 +24,8 @@ public class kod_islem : MonoBehaviour
     }
     public void islemUp()
     {
-        // Release is ignored while paused, so a button held into a pause stays pressed until the
-        // next release.
-        if (go.pause == 0 && go.oyunCan != 0)
+        // A release counts while paused too, so a button held into a pause is not pressed after it.
+        if (go.oyunCan != 0)
         {
             etkin = false;
             go.islem = false;

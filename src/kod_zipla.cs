@@ -24,8 +24,8 @@ public class kod_zipla : MonoBehaviour
     }
     public void ZiplaUp()
     {
-        // Release is ignored while paused, so go.zipla can stay true through a pause.
-        if (go.pause == 0 && go.oyunCan != 0) 
+        // A release counts while paused too, so a button held into a pause is not pressed after it.
+        if (go.oyunCan != 0) 
         {
             etkin = false;
             go.zipla = false;
