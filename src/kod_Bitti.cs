@@ -59,7 +59,7 @@ public class kod_Bitti : MonoBehaviour {
             {
                 glb.SonBolum_Dakika = 999;
                 glb.SonBolum_Saniye = 99;
-                glb.SonBolum_Saniye = 99;
+                glb.SonBolum_Salise = 99;
             }
             // Compared minutes first, then seconds, then hundredths; e.g. 1:20:05 beats stored
             // 1:20:30 and saves only the hundredths.
