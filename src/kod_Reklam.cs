@@ -22,6 +22,7 @@ public class kod_Reklam: MonoBehaviour {
     int randomReklam;
 
     private RewardBasedVideoAd odulluVideo;
+    bool videoYuklenmedi;
 
     // Use this for initialization
     void Start () {
@@ -82,6 +83,11 @@ public class kod_Reklam: MonoBehaviour {
     {
         while (!RewardBasedVideoAd.Instance.IsLoaded())
         {
+            // A failed load ends the wait; the next request starts its own.
+            if (videoYuklenmedi)
+            {
+                yield break;
+            }
             yield return null;
         }
         RewardBasedVideoAd.Instance.Show();
@@ -93,6 +99,7 @@ public class kod_Reklam: MonoBehaviour {
     // Rewarded video is only requested while the player has fewer than 5 lives.
     if (glb.CanSayi < 5)
         {
+            videoYuklenmedi = false;
             RewardBasedVideoAd.Instance.LoadAd(new AdRequest.Builder().Build(), "YOUR_REWARDED_AD_UNIT_ID");
 
             StartCoroutine(ReklamYukle());
@@ -107,6 +114,7 @@ public class kod_Reklam: MonoBehaviour {
 
     public void Reklam_Yuklenmedi(object sender, AdFailedToLoadEventArgs args)
     {
+        videoYuklenmedi = true;
         glb.cerceve = 4;
     }
 
