@@ -20,7 +20,7 @@ public class kod_ReklamCan : MonoBehaviour
         if (glb.CanSayi < 5 && glb.cerceve == 0)
         {
             glb.cerceve = 3;
-            sesAra.Play(); sesAra.Play();
+            sesAra.Play();
         }
     }
     void Update()
