@@ -11,9 +11,6 @@ public class kod_Reklam: MonoBehaviour {
 
     public Global glb;
 
-    UnityEngine.SceneManagement.Scene SahneAdiAl;
-    string SahneAdi;
-
     public int tamEkran = 0;
     public int odullu = 0;
 
@@ -32,15 +29,15 @@ public class kod_Reklam: MonoBehaviour {
         string appId = "YOUR_ADMOB_APP_ID";
         MobileAds.Initialize(appId);
 
-        RewardBasedVideoAd OdullenVideoReklam = RewardBasedVideoAd.Instance;
+        odulluVideo = RewardBasedVideoAd.Instance;
 
         // Removing before adding keeps a single handler on the shared instance when Start runs
         // again.
-        OdullenVideoReklam.OnAdRewarded -= OyuncuyuOdullendir;
-        OdullenVideoReklam.OnAdRewarded += OyuncuyuOdullendir;
+        odulluVideo.OnAdRewarded -= OyuncuyuOdullendir;
+        odulluVideo.OnAdRewarded += OyuncuyuOdullendir;
 
-        OdullenVideoReklam.OnAdFailedToLoad -= Reklam_Yuklenmedi;
-        OdullenVideoReklam.OnAdFailedToLoad += Reklam_Yuklenmedi;
+        odulluVideo.OnAdFailedToLoad -= Reklam_Yuklenmedi;
+        odulluVideo.OnAdFailedToLoad += Reklam_Yuklenmedi;
 
     }
 
