@@ -8,14 +8,14 @@ public class kod_KaleKapi : MonoBehaviour
 {
     private Animator anim;
     public kod_GlobalOyun go;
-    BoxCollider2D Karaktercollider;
+    BoxCollider2D KapiCollider;
     public int say;
     public int animasyon;
     void Start()
     {
         anim = GetComponent<Animator>();
         go = GameObject.Find("GlobalOyun").GetComponent<kod_GlobalOyun>();
-        Karaktercollider = GetComponent<BoxCollider2D>();
+        KapiCollider = GetComponent<BoxCollider2D>();
     }
 
 
@@ -24,7 +24,7 @@ public class kod_KaleKapi : MonoBehaviour
         if (go.Sancak == 2)
         {
             animasyon = 1;
-            Karaktercollider.isTrigger = true;
+            KapiCollider.isTrigger = true;
         }
         if (animasyon == 1)
         {

@@ -10,7 +10,7 @@ public class kod_YardimOk : MonoBehaviour
     public float Sancak0_R; public float Sancak1_R; public float Sancak2_R;
     public float Sancak0_X; public float Sancak1_X; public float Sancak2_X;
     public float Sancak0_Y; public float Sancak1_Y; public float Sancak2_Y;
-    bool SancakKonrol0 = true; bool SancakKonrol1 = true; bool SancakKonrol2 = true;
+    bool SancakKontrol0 = true; bool SancakKontrol1 = true; bool SancakKontrol2 = true;
 
     int say;
     void Start()
@@ -30,23 +30,23 @@ public class kod_YardimOk : MonoBehaviour
 
         // Each stage moves the arrow only once, guarded by its flag. Rotate adds to the current
         // angle, so later angles add to earlier turns.
-        if (go.Sancak == 0 && SancakKonrol0 == true)
+        if (go.Sancak == 0 && SancakKontrol0 == true)
         {
             transform.position = new Vector2(Sancak0_X, Sancak0_Y);
             transform.Rotate(Vector3.forward * Sancak0_R);
-            SancakKonrol0 = false;
+            SancakKontrol0 = false;
         }
-        if (go.Sancak == 1 && SancakKonrol1 == true)
+        if (go.Sancak == 1 && SancakKontrol1 == true)
         {
             transform.position = new Vector2(Sancak1_X, Sancak1_Y);
             transform.Rotate(Vector3.forward * Sancak1_R);
-            SancakKonrol1 = false;
+            SancakKontrol1 = false;
         }
-        if (go.Sancak == 2 && SancakKonrol2 == true)
+        if (go.Sancak == 2 && SancakKontrol2 == true)
         {
             transform.position = new Vector2(Sancak2_X, Sancak2_Y);
             transform.Rotate(Vector3.forward * Sancak2_R);
-            SancakKonrol2 = false;
+            SancakKontrol2 = false;
         }
     }
 }
