@@ -43,15 +43,15 @@ public class kod_Orta : MonoBehaviour {
     public bool yerde = false;
     public bool hareket = false;
     public bool doubleJump = false;
-    /// <summary>
-    /// Vertical speed kept across a pause so the fall resumes at the same speed instead of
-    /// restarting from rest.
-    /// </summary>
     public bool pauseTikla;
 
     private bool kDegistimi = false;
 
     //(Pause)ALTTA DURDUĞU ANDAKİ DÜŞÜŞ IVMESİ YÜZÜNDEN FARKLI UÇUŞ OLUYOR.
+    /// <summary>
+    /// Vertical speed kept across a pause so the fall resumes at the same speed instead of
+    /// restarting from rest.
+    /// </summary>
     public float VelocityY;
     public bool Durduruldumu = false;
 
